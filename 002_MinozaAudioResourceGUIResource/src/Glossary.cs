@@ -91,7 +91,7 @@ namespace Minoza.Audio.Resource.GUIResource
             // The result tells whether the location and language could be loaded; the instance
             // stays in place even when the result is not Success, so the other members may still
             // call into it.
-            return glossary.OlyCreateGlossInstance(loc, lang);
+            return (GlossaryResult)glossary.OlyCreateGlossInstance(loc, lang);
         }
 
         /// <summary>

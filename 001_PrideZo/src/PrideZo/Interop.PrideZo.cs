@@ -33,6 +33,17 @@ namespace PrideZo
     }
 
     /// <summary>
+    /// The base of IOADvrCapabilities2; none of its members is called here.
+    /// </summary>
+    [Guid("0B8E4C7A-3F21-4D6B-8E5A-7C9D1F2A4B60")]
+    [ComImport]
+    [TypeIdentifier]
+    [InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
+    public interface IOADvrCapabilities
+    {
+    }
+
+    /// <summary>
     /// The base interface's members occupy the earlier vtable slots, and these two follow them.
     /// </summary>
     [Guid("13FAF8BA-D30A-4EC9-A36F-70B8A8998C7A")]
@@ -73,5 +84,15 @@ namespace PrideZo
         {
             get;
         }
+    }
+
+    /// <summary>
+    /// The device coclass's interface, as the device manager hands it out: an IOADevice.
+    /// </summary>
+    [Guid("81E1E1E3-CA98-4069-BA9E-A439D4C96148")]
+    [ComImport]
+    [TypeIdentifier("76393ac7-7726-4d8a-afbf-a1fdc1511ff1", "PrideZo.OADevice")]
+    public interface OADevice : IOADevice
+    {
     }
 }

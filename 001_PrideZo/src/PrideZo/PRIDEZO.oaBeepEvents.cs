@@ -5,6 +5,7 @@ namespace PrideZo
   /// </summary>
   public enum oaBeepEvents
   {
+    OA_BEEPEVENTS_NONE = 0,
     OA_BEEPEVENTS_ERROR = 1,
     OA_BEEPEVENTS_PRE_END = 2,
     OA_BEEPEVENTS_BUTTON_OPERATION = 4,

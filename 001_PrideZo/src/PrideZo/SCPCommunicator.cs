@@ -149,6 +149,7 @@ namespace PrideZo
     {
         OA_PROFILE_SMTP_AUTHENTICATION_LOGON = 0,
         OA_PROFILE_SMTP_AUTHENTICATION_POP_SMTP = 1,
+        OA_PROFILE_SMTP_AUTHENTICATION_NONE = 2,
     }
     [System.Runtime.InteropServices.TypeIdentifier("76393ac7-7726-4d8a-afbf-a1fdc1511ff1", "PrideZo.oaReviewSkip")]
     public enum oaReviewSkip

@@ -58,6 +58,30 @@ namespace Minoza.Audio.SCPCommunicator
 		}
 
 		protected abstract bool Parse(string body);
+
+		/// <summary>
+		/// Reads the reply as T and takes its success and message. A body that is not such JSON
+		/// gives null.
+		/// </summary>
+		protected T ParseJson<T>(string body) where T : SCPResponseBaseJson
+		{
+			T json;
+			try
+			{
+				json = JsonUtil.DeserializeJson<T>(body);
+			}
+			catch (Exception)
+			{
+				return null;
+			}
+			if (json == null)
+			{
+				return null;
+			}
+			success = json.Success;
+			message = json.Message ?? string.Empty;
+			return json;
+		}
 		
 		public virtual SCPResult CommandResult
 

@@ -1,4 +1,3 @@
-using OAStoneVox;
 using PrideZo;
 using System;
 using System.Collections.Generic;

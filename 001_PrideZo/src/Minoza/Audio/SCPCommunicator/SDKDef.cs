@@ -30,6 +30,11 @@ namespace Minoza.Audio.SCPCommunicator
         internal static readonly short VARIANT_TRUE = -1;
 
         /// <summary>
+        /// The HRESULT (E_UNEXPECTED) that the device library throws for an internal error.
+        /// </summary>
+        internal static readonly int ERRID_INTERNAL = unchecked((int)0x8000FFFF);
+
+        /// <summary>
         /// Maps "0" and "1" to the 16-bit COM boolean for library calls that take a short instead
         /// of a bool. Here "1" becomes -1, not 1.
         /// </summary>
