@@ -12,7 +12,8 @@ namespace Minoza.Audio.SCPCommunicator
 
 		/// <summary>
 		/// Opens the device that the ODI file describes. A failure of the device library comes
-		/// back as its SCPResult and sdkDevice stays null.
+		/// back as its SCPResult, one to create the library as INTERNAL_ERROR, and sdkDevice stays
+		/// null.
 		/// </summary>
 		internal static SCPResult BuildDvrDevice(string odiFile, out SDKDevice sdkDevice)
 		{
@@ -25,6 +26,12 @@ namespace Minoza.Audio.SCPCommunicator
 			{
 				Log.Error(MethodBase.GetCurrentMethod(), "Fail to read " + odiFile, e);
 				return HRESULTToSCPResult(e.HResult);
+			}
+			catch (Exception e)
+			{
+				// The device library itself could not be created.
+				Log.Error(MethodBase.GetCurrentMethod(), "Fail to create " + SDKDevice.DeviceManagerProgID, e);
+				return SCPResult.INTERNAL_ERROR;
 			}
 			return SCPResult.SUCCESS;
 		}
@@ -48,7 +55,7 @@ namespace Minoza.Audio.SCPCommunicator
 	/// </summary>
 	internal class SDKDevice : IDisposable
 	{
-		private const string DeviceManagerProgID = "PrideZo.OADeviceManager";
+		internal const string DeviceManagerProgID = "PrideZo.OADeviceManager";
 
 		private IOADeviceManager deviceManager;
 		private OADevice device;
