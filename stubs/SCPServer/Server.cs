@@ -37,6 +37,14 @@ namespace SCPServer
             new Thread(Serve) { IsBackground = true }.Start();
         }
 
+        /// <summary>
+        /// The profile_data of each device's last heartbeat, by "devicekey/udid".
+        /// </summary>
+        public IDictionary<string, string> ProfileData
+        {
+            get { return profileData; }
+        }
+
         public static void Main(string[] args)
         {
             if (args.Length != 2)

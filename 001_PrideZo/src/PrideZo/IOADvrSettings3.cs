@@ -10,7 +10,6 @@ namespace PrideZo
     /// </summary>
     [Guid("5E0C8F2B-6A3D-4F7E-9C41-2B7D8A1E6F93")]
     [ComImport]
-    [TypeIdentifier]
     [InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
     public interface IOADvrSettings3
     {

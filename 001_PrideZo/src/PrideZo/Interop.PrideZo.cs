@@ -6,12 +6,11 @@ using System.Security;
 namespace PrideZo
 {
     /// <summary>
-    /// With TypeIdentifier, the Guid is what matches this to the native type. Member order fixes
-    /// the vtable slots, so members must not be reordered.
+    /// The Guid is what matches this to the native type. Member order fixes the vtable slots, so
+    /// members must not be reordered.
     /// </summary>
     [Guid("D3EB6C25-2469-413A-BF4A-B94E7B8391C1")]
     [ComImport]
-    [TypeIdentifier]
     [InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
     public interface IOADeviceManager
     {
@@ -21,7 +20,6 @@ namespace PrideZo
 
     [Guid("7ADC5F31-8AC6-415E-8F0C-4D62C6DAA608")]
     [ComImport]
-    [TypeIdentifier]
     [InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
     public interface IOADvrDevice
     {
@@ -37,7 +35,6 @@ namespace PrideZo
     /// </summary>
     [Guid("0B8E4C7A-3F21-4D6B-8E5A-7C9D1F2A4B60")]
     [ComImport]
-    [TypeIdentifier]
     [InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
     public interface IOADvrCapabilities
     {
@@ -48,7 +45,6 @@ namespace PrideZo
     /// </summary>
     [Guid("13FAF8BA-D30A-4EC9-A36F-70B8A8998C7A")]
     [ComImport]
-    [TypeIdentifier]
     [InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
     public interface IOADvrCapabilities2 : IOADvrCapabilities
     {
@@ -67,7 +63,6 @@ namespace PrideZo
 
     [Guid("81E1E1E3-CA98-4069-BA9E-A439D4C96148")]
     [ComImport]
-    [TypeIdentifier]
     [InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
     public interface IOADevice
     {
@@ -91,7 +86,6 @@ namespace PrideZo
     /// </summary>
     [Guid("81E1E1E3-CA98-4069-BA9E-A439D4C96148")]
     [ComImport]
-    [TypeIdentifier("76393ac7-7726-4d8a-afbf-a1fdc1511ff1", "PrideZo.OADevice")]
     public interface OADevice : IOADevice
     {
     }

@@ -4,18 +4,15 @@ using System.Security.Cryptography;
 namespace PrideZo
 {
     /// <summary>
-    /// The TypeIdentifier attribute ties each enum to its COM type by library GUID and name, so
-    /// members, values and names must match the COM definition; renaming or renumbering breaks
-    /// interop.
+    /// Each enum mirrors its COM type in the type library, so members, values and names must match
+    /// the COM definition; renaming or renumbering breaks interop.
     /// </summary>
-    [System.Runtime.InteropServices.TypeIdentifier("76393ac7-7726-4d8a-afbf-a1fdc1511ff1", "PrideZo.oaMediaType")]
     public enum oaMediaType
     {
         OA_MEDIATYPE_CURRENTACTIVE = 0,
         OA_MEDIATYPE_BUILTIN = 1,
         OA_MEDIATYPE_REMOVABLE = 2,
     }
-    [System.Runtime.InteropServices.TypeIdentifier("76393ac7-7726-4d8a-afbf-a1fdc1511ff1", "PrideZo.oaOptionItemInitialValue")]
     public enum oaOptionItemInitialValue
     {
         OA_OPTIONITEM_INITIALVALUE_DEFAULT = 0,
@@ -27,14 +24,12 @@ namespace PrideZo
         /// </summary>
         OA_OPTIONITEM_INITIALVALUE_UNSUPPORTED = 250,
     }
-    [System.Runtime.InteropServices.TypeIdentifier("76393ac7-7726-4d8a-afbf-a1fdc1511ff1", "PrideZo.oaSendDeleteCondition")]
     public enum oaSendDeleteCondition
     {
         OA_SENDDELETE_OFF = 0,
         OA_SENDDELETE_AFTER_SEND = 1,
         OA_SENDDELETE_AFTER_DAYS = 2,
     }
-    [System.Runtime.InteropServices.TypeIdentifier("76393ac7-7726-4d8a-afbf-a1fdc1511ff1", "PrideZo.oaWAVConversionSoundQuality")]
     public enum oaWAVConversionSoundQuality
     {
         OA_WAVCONVERSION_SOUNDQUALITY_DEFAULT = 0,
@@ -42,7 +37,6 @@ namespace PrideZo
         OA_WAVCONVERSION_SOUNDQUALITY_16kHz_16bit_MONO = 2,
         OA_WAVCONVERSION_SOUNDQUALITY_22kHz_16bit_MONO = 3,
     }
-    [System.Runtime.InteropServices.TypeIdentifier("76393ac7-7726-4d8a-afbf-a1fdc1511ff1", "PrideZo.oaRenameSeparator")]
     public enum oaRenameSeparator
     {
         OA_RENAME_SEPARATOR_NONE = 0,
@@ -51,7 +45,6 @@ namespace PrideZo
         OA_RENAME_SEPARATOR_PERIOD = 3,
         OA_RENAME_SEPARATOR_UNDERSCORE = 4,
     }
-    [System.Runtime.InteropServices.TypeIdentifier("76393ac7-7726-4d8a-afbf-a1fdc1511ff1", "PrideZo.oaLock")]
     public enum oaLock
     {
         /// <summary>
@@ -64,7 +57,6 @@ namespace PrideZo
         /// </summary>
         OA_LOCK_UNSUPPORTED = 250,     // サポート非対象 
     }
-    [System.Runtime.InteropServices.TypeIdentifier("76393ac7-7726-4d8a-afbf-a1fdc1511ff1", "PrideZo.oaRecButtonMode")]
     public enum oaRecButtonMode
     {
         /// <summary>
@@ -75,7 +67,6 @@ namespace PrideZo
         OA_RECBUTTON_MODE_CONTINUOUS_PRESS = 1,
         OA_RECBUTTON_MODE_UNSUPPORTED = 250,
     }
-    [System.Runtime.InteropServices.TypeIdentifier("76393ac7-7726-4d8a-afbf-a1fdc1511ff1", "PrideZo.oaLightningTime")]
     public enum oaLightningTime
     {
         /// <summary>
@@ -90,14 +81,12 @@ namespace PrideZo
         OA_LIGHTNING_TIME_5MIN = 5,
         OA_LIGHTNING_TIME_UNSUPPORTED = 250,
     }
-    [System.Runtime.InteropServices.TypeIdentifier("76393ac7-7726-4d8a-afbf-a1fdc1511ff1", "PrideZo.oaTimeFormat")]
     public enum oaTimeFormat
     {
         OA_TIMEFORMAT_12H = 0,
         OA_TIMEFORMAT_24H = 1,
         OA_TIMEFORMAT_UNSUPPORTED = 250      // サポート非対象
     }
-    [System.Runtime.InteropServices.TypeIdentifier("76393ac7-7726-4d8a-afbf-a1fdc1511ff1", "PrideZo.oaSplash")]
     public enum oaSplash
     {
         /// <summary>
@@ -108,7 +97,6 @@ namespace PrideZo
         OA_SPLASH_UNSUPPORTED = 250,      // サポート非対象
     }
 
-    [System.Runtime.InteropServices.TypeIdentifier("76393ac7-7726-4d8a-afbf-a1fdc1511ff1", "PrideZo.oaNetworkSecurityType")]
     public enum oaNetworkSecurityType
     {
         /// <summary>
@@ -119,7 +107,6 @@ namespace PrideZo
         OA_NETWORK_SECURITY_WPA2_PSK = 2,
         OA_NETWORK_SECURITY_IEEE802_1X = 3,
     }
-    [System.Runtime.InteropServices.TypeIdentifier("76393ac7-7726-4d8a-afbf-a1fdc1511ff1", "PrideZo.oaNetworkSecurityEAPMethod")]
     public enum oaNetworkSecurityEAPMethod
     {
         OA_NETWORK_SECURITY_EAP_PEAP = 0,
@@ -127,7 +114,6 @@ namespace PrideZo
         OA_NETWORK_SECURITY_EAP_TTLS = 2,
         OA_NETWORK_SECURITY_EAP_PWD = 3,
     }
-    [System.Runtime.InteropServices.TypeIdentifier("76393ac7-7726-4d8a-afbf-a1fdc1511ff1", "PrideZo.oaNetworkSecurityPhase2Auth")]
     public enum oaNetworkSecurityPhase2Auth
     {
         OA_NETWORK_SECURITY_PHASE2_NONE = 0,
@@ -136,7 +122,6 @@ namespace PrideZo
         OA_NETWORK_SECURITY_PHASE2_MSCHAPV2 = 3,
         OA_NETWORK_SECURITY_PHASE2_GTC = 4,
     }
-    [System.Runtime.InteropServices.TypeIdentifier("76393ac7-7726-4d8a-afbf-a1fdc1511ff1", "PrideZo.oaProfileSecurityType")]
     public enum oaProfileSecurityType
     {
         OA_PROFILE_SECURITY_NONE = 0,
@@ -144,14 +129,12 @@ namespace PrideZo
         OA_PROFILE_SECURITY_STARTTLS = 2,
     }
 
-    [System.Runtime.InteropServices.TypeIdentifier("76393ac7-7726-4d8a-afbf-a1fdc1511ff1", "PrideZo.oaProfileSMTPAuthenticationType")]
     public enum oaProfileSMTPAuthenticationType
     {
         OA_PROFILE_SMTP_AUTHENTICATION_LOGON = 0,
         OA_PROFILE_SMTP_AUTHENTICATION_POP_SMTP = 1,
         OA_PROFILE_SMTP_AUTHENTICATION_NONE = 2,
     }
-    [System.Runtime.InteropServices.TypeIdentifier("76393ac7-7726-4d8a-afbf-a1fdc1511ff1", "PrideZo.oaReviewSkip")]
     public enum oaReviewSkip
     {
         /// <summary>
@@ -163,7 +146,6 @@ namespace PrideZo
         OA_REVIEW_SKIP_3SEC = 2,
         OA_REVIEW_SKIP_5SEC = 4,
     }
-    [System.Runtime.InteropServices.TypeIdentifier("76393ac7-7726-4d8a-afbf-a1fdc1511ff1", "PrideZo.oaMicrophoneMode")]
     public enum oaMicrophoneMode
     {
         /// <summary>
@@ -174,7 +156,6 @@ namespace PrideZo
         OA_MICROPHONEMODE_DICTATION2 = 2,
         OA_MICROPHONEMODE_CONFERENCE = 4,
     }
-    [System.Runtime.InteropServices.TypeIdentifier("76393ac7-7726-4d8a-afbf-a1fdc1511ff1", "PrideZo.oaMicrophoneSensitivity")]
     public enum oaMicrophoneSensitivity
     {
         // Sensitivity mode
@@ -187,7 +168,6 @@ namespace PrideZo
         OA_MICSENSE_VOICERECOGNITION = 0x00000020,
         OA_MICSENSE_AUTO = 0x00000040
     }
-    [System.Runtime.InteropServices.TypeIdentifier("76393ac7-7726-4d8a-afbf-a1fdc1511ff1", "PrideZo.oaLanguages")]
     public enum oaLanguages
     {
         /// <summary>
@@ -210,13 +190,11 @@ namespace PrideZo
         OA_LANGUAGES_BR = 0x00002000,
         OA_LANGUAGES_TC = 0x00004000,
     }
-    [System.Runtime.InteropServices.TypeIdentifier("76393ac7-7726-4d8a-afbf-a1fdc1511ff1", "PrideZo.oaPINAuthModes")]
     public enum oaPINAuthModes
     {
         OA_PIN_AUTHMODES_POWERON = 1,
         OA_PIN_AUTHMODES_POWERON_AND_WAKEUP = 2,
     }
-    [System.Runtime.InteropServices.TypeIdentifier("76393ac7-7726-4d8a-afbf-a1fdc1511ff1", "PrideZo.oaPowerSaveModes")]
     public enum oaPowerSaveModes
     {
         /// <summary>
@@ -235,7 +213,6 @@ namespace PrideZo
         /// </summary>
         OA_POWER_SAVEMODES_UNSUPPORTED = 0x00000000,
     }
-    [System.Runtime.InteropServices.TypeIdentifier("76393ac7-7726-4d8a-afbf-a1fdc1511ff1", "PrideZo.oaRecordingOperations")]
     public enum oaRecordingOperations
     {
         // モード情報
@@ -243,7 +220,6 @@ namespace PrideZo
         OA_RECORDING_OPERATIONS_APPEND = 0x00000002,
         OA_RECORDING_OPERATIONS_INSERT = 0x00000004,
     }
-    [System.Runtime.InteropServices.TypeIdentifier("76393ac7-7726-4d8a-afbf-a1fdc1511ff1", "PrideZo.oaRecordingFormats")]
     public enum oaRecordingFormats
     {
         // 録音モードごとの情報
@@ -258,7 +234,6 @@ namespace PrideZo
         OA_RECORDING_FORMATS_MP3_320 = 0x00000100,
         OA_RECORDING_FORMATS_MP3_64_M = 0x00000200,
     }
-    [System.Runtime.InteropServices.TypeIdentifier("76393ac7-7726-4d8a-afbf-a1fdc1511ff1", "PrideZo.oaSliderTypes")]
     public enum oaSliderTypes
     {
         // スライダー仕様(タイプ別)
@@ -266,7 +241,6 @@ namespace PrideZo
         OA_SLIDER_TYPES_TYPEB = 0x00000002,
         OA_SLIDER_TYPES_TYPEC = 0x00000004,
     }
-    [System.Runtime.InteropServices.TypeIdentifier("76393ac7-7726-4d8a-afbf-a1fdc1511ff1", "PrideZo.oaUSBModes")]
     public enum oaUSBModes
     {
         /// <summary>
