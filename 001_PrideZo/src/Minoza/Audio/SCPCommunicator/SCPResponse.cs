@@ -52,6 +52,19 @@ namespace Minoza.Audio.SCPCommunicator
 	}
 	#endregion
 
+	#region "SCPResponse/Status"
+	/// <summary>
+	/// A reply that carries nothing beyond success and message.
+	/// </summary>
+	internal abstract class SCPResponseStatusBase : AbstractSCPResponseBase
+	{
+		protected override bool Parse(string body)
+		{
+			return ParseJson<SCPResponseBaseJson>(body) != null;
+		}
+	}
+	#endregion
+
 	#region "SCPResponseLogin"
 	internal class SCPResponseLogin : AbstractSCPResponseBase
 	{
@@ -71,12 +84,8 @@ namespace Minoza.Audio.SCPCommunicator
 	#endregion
 
 	#region "SCPResponseFirmwareHeartbeat"
-	internal class SCPResponseFirmwareHeartbeat : AbstractSCPResponseBase
+	internal class SCPResponseFirmwareHeartbeat : SCPResponseStatusBase
 	{
-		protected override bool Parse(string body)
-		{
-			return ParseJson<SCPResponseBaseJson>(body) != null;
-		}
 	}
 	#endregion
 
@@ -106,22 +115,14 @@ namespace Minoza.Audio.SCPCommunicator
 	#endregion
 
 	#region "SCPResponseFirmwareSync"
-	internal class SCPResponseFirmwareSync : AbstractSCPResponseBase
+	internal class SCPResponseFirmwareSync : SCPResponseStatusBase
 	{
-		protected override bool Parse(string body)
-		{
-			return ParseJson<SCPResponseBaseJson>(body) != null;
-		}
 	}
 	#endregion
 
 	#region "SCPResponseDeviceSettingsHeartbeat"
-	internal class SCPResponseDeviceSettingsHeartbeat : AbstractSCPResponseBase
+	internal class SCPResponseDeviceSettingsHeartbeat : SCPResponseStatusBase
 	{
-		protected override bool Parse(string body)
-		{
-			return ParseJson<SCPResponseBaseJson>(body) != null;
-		}
 	}
 	#endregion
 
@@ -153,12 +154,8 @@ namespace Minoza.Audio.SCPCommunicator
 	#endregion
 
 	#region "SCPResponseDeviceSettingsSync"
-	internal class SCPResponseDeviceSettingsSync : AbstractSCPResponseBase
+	internal class SCPResponseDeviceSettingsSync : SCPResponseStatusBase
 	{
-		protected override bool Parse(string body)
-		{
-			return ParseJson<SCPResponseBaseJson>(body) != null;
-		}
 	}
 	#endregion
 }
