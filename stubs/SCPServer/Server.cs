@@ -4,6 +4,7 @@
 //   devices/<devicekey>/firmware.json            {"firmware_path", "firmware_filename", "firmware_literal"}
 //   devices/<devicekey>/profile.json             the profile of the device, {"meta_info", "profile"}
 //   devices/<devicekey>/users/<username>.json    the profile of the device for one user
+// Without a users folder, /userprofile fails as an unknown endpoint and the client falls back to profile.json.
 // What devices report (heartbeat, firmware_updated, sync_status) is kept for this run only.
 using System;
 using System.Collections.Generic;
@@ -157,6 +158,10 @@ namespace SCPServer
                     return Reply(true, "", firmware);
 
                 case "/api/client/device/userprofile":
+                    if (!Directory.Exists(Path.Combine(deviceFolder, "users")))
+                    {
+                        goto default; // a server without per-user profiles
+                    }
                     return ProfileReply(Path.Combine(deviceFolder, "users", form["username"] + ".json"));
 
                 case "/api/client/device/profile":

@@ -93,6 +93,19 @@ namespace Minoza.Audio.Tests
             Assert.False(File.Exists(Path.Combine(outputFolder, "ODI.bin")));
         }
 
+        [Fact]
+        public void WithoutUserProfilesTheDeviceProfileIsApplied()
+        {
+            string deviceFolder = Path.Combine(outputFolder, "data", "devices", "mz2000");
+            Directory.CreateDirectory(deviceFolder);
+            File.Copy(Path.Combine("sample-data", "users.txt"), Path.Combine(outputFolder, "data", "users.txt"));
+            File.Copy(Path.Combine("sample-data", "devices", "mz2000", "users", "author1.json"), Path.Combine(deviceFolder, "profile.json"));
+            Server server;
+            Assert.Equal(SCPResult.SUCCESS, CheckDeviceSettings(Path.Combine(outputFolder, "data"), SCPCommunicatorTests.Device(), SampleDevice, out server));
+            server.Dispose();
+            Assert.Equal("Client", Settings(Path.Combine(outputFolder, "ODI.bin")).get_Advanced_WorktypeList_WorkType(1).optionItem[0].label);
+        }
+
         private IOADvrSettings3 Apply(UpdatedDeviceSettings update)
         {
             using (SDKDevice device = new SDKDevice(SampleDevice))
