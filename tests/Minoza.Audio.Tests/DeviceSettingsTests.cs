@@ -168,6 +168,12 @@ namespace Minoza.Audio.Tests
                 // Folder encryption only at a level the capabilities list (128 only).
                 { "folder_foldera_encrypt", "1" }, { "folder_foldera_password", "pw" },
                 { "folder_folderb_encrypt", "2" }, { "folder_folderb_password", "pw" },
+                // Each type keeps its network's or profile's place when an earlier one is unmapped.
+                { "wireless_networks[0]_security_type", "9" },
+                { "wireless_networks[1]_security_type", "2" }, { "wireless_networks[1]_basic_security_key", "key1" },
+                { "mail_profiles[0]_type", "9" },
+                { "mail_profiles[1]_type", "0" }, { "mail_profiles[1]_address", "b@example.com" },
+                { "display_language", "5" },
                 // Not applied.
                 { "display_language_user_setting", "3" },
                 { "display_unknown", "1" },
@@ -187,7 +193,11 @@ namespace Minoza.Audio.Tests
             Assert.Equal(SDKDef.VARIANT_TRUE, settings.get_Advanced_FolderPropertyList_FolderProperty(oaDeviceFolder.OA_DEVICE_FOLDER_A).encryption);
             Assert.Equal(SDKDef.VARIANT_FALSE, settings.get_Advanced_FolderPropertyList_FolderProperty(oaDeviceFolder.OA_DEVICE_FOLDER_B).encryption);
 
-            Assert.Equal(oaLanguages.OA_LANGUAGES_EN, settings.Menu_Display_Language);
+            string[] odi = File.ReadAllLines(Path.Combine(outputFolder, "ODI.bin"));
+            Assert.Contains("Advanced_NetworkList_SecurityBasic[1].securityKey=key1", odi);
+            Assert.Contains("Advanced_MailProfileList_MailAddress[1]=b@example.com", odi);
+
+            Assert.Equal(oaLanguages.OA_LANGUAGES_DU, settings.Menu_Display_Language);
             Assert.Equal(oaLock.OA_LOCK_LOCK, settings.Menu_Display_Language_Lock);
         }
     }

@@ -1,6 +1,8 @@
 using System;
 using System.Net;
 using System.Net.Sockets;
+using System.Text;
+using System.Threading;
 using Minoza.Audio.SCPCommunicator;
 using SCPServer;
 using Xunit;
@@ -105,6 +107,21 @@ namespace Minoza.Audio.Tests
         [Fact]
         public void InitializeFailsForAWrongPasswordNoServerAndASecondCall()
         {
+            // A login reply that reports failure under another message than "Not logged-in".
+            int refusingPort = FreePort();
+            using (HttpListener refusing = new HttpListener())
+            {
+                refusing.Prefixes.Add(string.Format("http://127.0.0.1:{0}/", refusingPort));
+                refusing.Start();
+                new Thread(() =>
+                {
+                    HttpListenerContext context = refusing.GetContext();
+                    byte[] reply = Encoding.UTF8.GetBytes("{\"success\":false,\"message\":\"Login failed\"}");
+                    context.Response.OutputStream.Write(reply, 0, reply.Length);
+                    context.Response.Close();
+                }) { IsBackground = true }.Start();
+                Assert.Equal(SCPResult.SCP_LOGIN_ERROR, communicator.Initialize(ServerInfo(refusingPort)));
+            }
             Assert.Equal(SCPResult.SCP_LOGIN_ERROR, communicator.Initialize(ServerInfo(port, password: "wrong")));
             Assert.Equal(SCPResult.SCP_CONNECTION_ERROR, communicator.Initialize(ServerInfo(FreePort())));
             Assert.False(communicator.IsInitialized);
@@ -143,6 +160,21 @@ namespace Minoza.Audio.Tests
             }
             FirmwareInfo firmInfo;
             Assert.Equal(SCPResult.SUCCESS, CheckFirmware(Device(), out firmInfo));
+
+            // Connections dropped for a lowered limit give their place back once returned.
+            SCPConnectionManager manager = SCPConnectionManager.Instance();
+            manager.SetMaxConnection(2);
+            using (communicator.GetUpdateFirmwareCommand(Device()))
+            using (communicator.GetUpdateFirmwareCommand(Device()))
+            {
+                manager.SetMaxConnection(1);
+            }
+            manager.SetMaxConnection(2);
+            using (communicator.GetUpdateFirmwareCommand(Device()))
+            using (SCPCommandDeviceSettings second = communicator.GetDeviceSettingsCommand(Device()))
+            {
+                Assert.Equal(SCPResult.SUCCESS, second.SyncDeviceSettings(true));
+            }
         }
     }
 }

@@ -605,9 +605,9 @@ namespace Minoza.Audio.SCPCommunicator
                 ushort i = 0;
                 // The ushort counter can never reach int.MaxValue, so the loop ends only at the
                 // first missing index. A gap means later networks are never collected. A value
-                // that is present but unmapped is logged and skipped without being added, which
-                // shifts later networks to lower list positions. Those lists are later indexed by
-                // the key's own number.
+                // that is present but unmapped is logged and kept as INVALID_VALUE, which no
+                // handler applies, so later networks stay at their own list positions. Those
+                // lists are later indexed by the key's own number.
                 for (; i < int.MaxValue; i++)
                 {
                     tmpKey = string.Format("wireless_networks[{0}]_security_type", i);
@@ -628,6 +628,7 @@ namespace Minoza.Audio.SCPCommunicator
                     }
                     catch (Exception e)
                     {
+                        wirelessSecurityType.Add((oaNetworkSecurityType)SDKDef.INVALID_VALUE);
                         string dbgMsg = string.Format("Error. key={0}", tmpKey);
                         Log.Debug(MethodInfo.GetCurrentMethod(), dbgMsg, e);
                     }
@@ -657,6 +658,7 @@ namespace Minoza.Audio.SCPCommunicator
                     }
                     catch (Exception e)
                     {
+                        mailAccountType.Add(SDKDef.INVALID_VALUE);
                         string dbgMsg = string.Format("Error. key={0}", tmpKey);
                         Log.Debug(MethodInfo.GetCurrentMethod(), dbgMsg, e);
                     }
@@ -683,6 +685,7 @@ namespace Minoza.Audio.SCPCommunicator
                     }
                     catch (Exception e)
                     {
+                        mailSMTPAuthType.Add((oaProfileSMTPAuthenticationType)SDKDef.INVALID_VALUE);
                         string dbgMsg = string.Format("Error. key={0}", tmpKey);
                         Log.Debug(MethodInfo.GetCurrentMethod(), dbgMsg, e);
                     }
@@ -1305,13 +1308,13 @@ namespace Minoza.Audio.SCPCommunicator
                         {
                             int exHRESULT = comEx.ErrorCode;
                             // On an internal SDK error the change is retried by first setting the
-                            // new code from an empty old code, then calling set with the new code
-                            // as old and the previous code as new. Any other COM error is rethrown
+                            // previous code from an empty old code, then changing it from the
+                            // previous code to the new one. Any other COM error is rethrown
                             // to the main loop, where it is logged.
                             if (exHRESULT == SDKDef.ERRID_INTERNAL)
                             {
-                                this.dvrSettings.set_Advanced_Security_PINCode("", enPincode);
-                                this.dvrSettings.set_Advanced_Security_PINCode(enPincode, this.securityPincodeOldUnlocked);
+                                this.dvrSettings.set_Advanced_Security_PINCode("", this.securityPincodeOldUnlocked);
+                                this.dvrSettings.set_Advanced_Security_PINCode(this.securityPincodeOldUnlocked, enPincode);
                             }
                             else
                             {

@@ -142,6 +142,11 @@ namespace Minoza.Audio.SCPCommunicator
 			{
 				token = res.Token;
 			}
+			else if (SCPErrorCheck.SUCCEEDED(result))
+			{
+				// The server answered, but refused the login
+				result = SCPResult.SCP_LOGIN_ERROR;
+			}
 			return result;
 		}
 

@@ -96,9 +96,15 @@ namespace Minoza.Audio.SCPCommunicator
 					{
 						foreach (SCPConnection conn in workingConnection.Values)
 						{
+							// A connection flagged before is already out of numOfConnections
+							if (conn.discardAfterUse)
+							{
+								continue;
+							}
 							conn.discardAfterUse = true;
-							// A flagged working connection is not subtracted from numOfConnections
-							// here or in ReturnConnection.
+							// A flagged working connection leaves numOfConnections here, as a
+							// dropped idle one does; ReturnConnection then only drops it.
+							numOfConnections--;
 							num -= 1;
 							if (num == 0)
 							{

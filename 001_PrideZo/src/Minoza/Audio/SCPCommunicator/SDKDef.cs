@@ -227,7 +227,7 @@ namespace Minoza.Audio.SCPCommunicator
             { "2",  PrideZo.oaLanguages.OA_LANGUAGES_DE },
             { "3",  PrideZo.oaLanguages.OA_LANGUAGES_ES },
             { "4",  PrideZo.oaLanguages.OA_LANGUAGES_RU },
-            { "5",  PrideZo.oaLanguages.OA_LANGUAGES_DA },
+            { "5",  PrideZo.oaLanguages.OA_LANGUAGES_DU },
             { "6",  PrideZo.oaLanguages.OA_LANGUAGES_CZ },
             { "7",  PrideZo.oaLanguages.OA_LANGUAGES_DA },
             { "8",  PrideZo.oaLanguages.OA_LANGUAGES_SW },
