@@ -1,5 +1,7 @@
 using Minoza.Audio.Resource.GUIResource.Properties;
+using System;
 using System.Drawing;
+using System.Runtime.InteropServices;
 
 namespace Minoza.Audio.Resource.GUIResource
 {
@@ -14,6 +16,9 @@ namespace Minoza.Audio.Resource.GUIResource
         Accessor()
         {
         }
+
+        [DllImport("user32.dll")]
+        private static extern bool DestroyIcon(IntPtr handle);
 
         /// <summary>
         /// Get String
@@ -103,9 +108,15 @@ namespace Minoza.Audio.Resource.GUIResource
             else if (obj is Bitmap)
             {
                 // GetHicon creates a new native icon handle on every call, and Icon.FromHandle
-                // does not take ownership of it, so each call leaves one handle that Dispose on
-                // the Icon does not free.
-                return Icon.FromHandle(((Bitmap)obj).GetHicon());
+                // does not take ownership of it, so the returned Icon is a copy that owns its
+                // handle and the one from GetHicon is destroyed. Mono has no DestroyIcon.
+                IntPtr handle = ((Bitmap)obj).GetHicon();
+                Icon icon = (Icon)Icon.FromHandle(handle).Clone();
+                if (Environment.OSVersion.Platform == PlatformID.Win32NT)
+                {
+                    DestroyIcon(handle);
+                }
+                return icon;
             }
             else
             {
