@@ -158,7 +158,7 @@ namespace Minoza.Audio.SCPCommunicator
                     // empty profile at index 0 as a removal that shifts later entries down. The
                     // count is read once before the loop, so it stays fixed while the list
                     // shrinks.
-                    dvrSettings.set_Advanced_AuthorList_AuthorProfile((ushort)0, new OA_AUTHORPROFILE());
+                    dvrSettings.set_Advanced_AuthorList_AuthorProfile(0, new OA_AUTHORPROFILE());
                 }
             }
 
@@ -258,7 +258,7 @@ namespace Minoza.Audio.SCPCommunicator
                     // Same head-clearing pattern as the author list. The entry count is captured
                     // before the loop, and each iteration blanks index 0 until the old worktypes
                     // are gone.
-                    this.dvrSettings.set_Advanced_WorktypeList_WorkType((ushort)0, new OA_WORKTYPE());
+                    this.dvrSettings.set_Advanced_WorktypeList_WorkType(0, new OA_WORKTYPE());
                 }
             }
 
@@ -561,7 +561,7 @@ namespace Minoza.Audio.SCPCommunicator
                         // Network names are cleared the same way, by blanking index 0 once per
                         // existing entry. The real names are written back later in
                         // SetDvrSettingsPreProcess.
-                        this.dvrSettings.set_Advanced_NetworkList_NetworkName((ushort)0, string.Empty);
+                        this.dvrSettings.set_Advanced_NetworkList_NetworkName(0, string.Empty);
                     }
                 }
 

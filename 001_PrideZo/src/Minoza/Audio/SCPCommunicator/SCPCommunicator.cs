@@ -6,7 +6,7 @@ namespace Minoza.Audio.SCPCommunicator
 		{
 			// Success and failure are decided only by ____SCP_ERROR_FLAG, so codes such as
 			// SUCCESS_NODATA count as succeeded.
-			if ((((SCPResult)result) & SCPResult.____SCP_ERROR_FLAG) != 0)
+			if ((result & SCPResult.____SCP_ERROR_FLAG) != 0)
 			{
 				// error
 				return false;
