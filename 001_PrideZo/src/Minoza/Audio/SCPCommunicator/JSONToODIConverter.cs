@@ -1479,9 +1479,9 @@ namespace Minoza.Audio.SCPCommunicator
                             if (this.dvrCapabilities.Advanced_Security_FolderEncryption_Supported.HasFlag(oaElevel))
                             {
                                 // フォルダ暗号化のパスワードを別のキーから取得する。（pincodeと競合するため）
-                                string kfoldernumber = string.Format("{0}_{1}_password", wordElements[0], wordElements[1]);
+                                string passwordKey = string.Format("{0}_{1}_password", wordElements[0], wordElements[1]);
                                 string tmpvalue;
-                                this.updateSettings.profile.TryGetValue(kfoldernumber, out tmpvalue);
+                                this.updateSettings.profile.TryGetValue(passwordKey, out tmpvalue);
 
                                 currProperty.encryption = SDKDef.VARIANT_TRUE;
                                 currProperty.level = oaElevel;
@@ -1950,27 +1950,27 @@ namespace Minoza.Audio.SCPCommunicator
                             renameElement.Add(re);
                         }
 
-                        var CreRen = new ConvertRenameElement(renameElement);
+                        var renameOrder = new ConvertRenameElement(renameElement);
                         OA_DOWNLOAD_RENAME_ELEMENT rename = new OA_DOWNLOAD_RENAME_ELEMENT();
-                        rename.ren_fileName = CreRen.GetOrder(RenameFormatType.FileName);
-                        rename.ren_authorId = CreRen.GetOrder(RenameFormatType.AuthorID);
-                        rename.ren_workTypeId = CreRen.GetOrder(RenameFormatType.WorkTypeID);
-                        rename.ren_jobNumber = CreRen.GetOrder(RenameFormatType.JobNo);
-                        rename.ren_priority = CreRen.GetOrder(RenameFormatType.Priority);
-                        rename.ren_priorityLevel = CreRen.GetOrder(RenameFormatType.PriorityLevel);
-                        rename.ren_createdDate = CreRen.GetOrder(RenameFormatType.CreatedDate);
-                        rename.ren_completedDate = CreRen.GetOrder(RenameFormatType.CompletedDate);
-                        rename.ren_downloadedDate = CreRen.GetOrder(RenameFormatType.DownloadedDate);
-                        rename.ren_optionItem1 = CreRen.GetOrder(RenameFormatType.OptionItem1);
-                        rename.ren_optionItem2 = CreRen.GetOrder(RenameFormatType.OptionItem2);
-                        rename.ren_optionItem3 = CreRen.GetOrder(RenameFormatType.OptionItem3);
-                        rename.ren_optionItem4 = CreRen.GetOrder(RenameFormatType.OptionItem4);
-                        rename.ren_optionItem5 = CreRen.GetOrder(RenameFormatType.OptionItem5);
-                        rename.ren_optionItem6 = CreRen.GetOrder(RenameFormatType.OptionItem6);
-                        rename.ren_optionItem7 = CreRen.GetOrder(RenameFormatType.OptionItem7);
-                        rename.ren_optionItem8 = CreRen.GetOrder(RenameFormatType.OptionItem8);
-                        rename.ren_optionItem9 = CreRen.GetOrder(RenameFormatType.OptionItem9);
-                        rename.ren_optionItem10 = CreRen.GetOrder(RenameFormatType.OptionItem10);
+                        rename.ren_fileName = renameOrder.GetOrder(RenameFormatType.FileName);
+                        rename.ren_authorId = renameOrder.GetOrder(RenameFormatType.AuthorID);
+                        rename.ren_workTypeId = renameOrder.GetOrder(RenameFormatType.WorkTypeID);
+                        rename.ren_jobNumber = renameOrder.GetOrder(RenameFormatType.JobNo);
+                        rename.ren_priority = renameOrder.GetOrder(RenameFormatType.Priority);
+                        rename.ren_priorityLevel = renameOrder.GetOrder(RenameFormatType.PriorityLevel);
+                        rename.ren_createdDate = renameOrder.GetOrder(RenameFormatType.CreatedDate);
+                        rename.ren_completedDate = renameOrder.GetOrder(RenameFormatType.CompletedDate);
+                        rename.ren_downloadedDate = renameOrder.GetOrder(RenameFormatType.DownloadedDate);
+                        rename.ren_optionItem1 = renameOrder.GetOrder(RenameFormatType.OptionItem1);
+                        rename.ren_optionItem2 = renameOrder.GetOrder(RenameFormatType.OptionItem2);
+                        rename.ren_optionItem3 = renameOrder.GetOrder(RenameFormatType.OptionItem3);
+                        rename.ren_optionItem4 = renameOrder.GetOrder(RenameFormatType.OptionItem4);
+                        rename.ren_optionItem5 = renameOrder.GetOrder(RenameFormatType.OptionItem5);
+                        rename.ren_optionItem6 = renameOrder.GetOrder(RenameFormatType.OptionItem6);
+                        rename.ren_optionItem7 = renameOrder.GetOrder(RenameFormatType.OptionItem7);
+                        rename.ren_optionItem8 = renameOrder.GetOrder(RenameFormatType.OptionItem8);
+                        rename.ren_optionItem9 = renameOrder.GetOrder(RenameFormatType.OptionItem9);
+                        rename.ren_optionItem10 = renameOrder.GetOrder(RenameFormatType.OptionItem10);
 
                         this.dvrSettings.Advanced_Download_RenameElement = rename;
                         break;
@@ -2178,8 +2178,8 @@ namespace Minoza.Audio.SCPCommunicator
 
             string[] wordElements = key.Split('_');
             // For "wireless_networks[0]_ipaddr_gateway" the split gives element 3 = "gateway".
-            string keyNumber = wordElements[3];
-            switch (keyNumber)
+            string section = wordElements[3];
+            switch (section)
             {
                 case "gateway":
                     ipaddress.defaultGateway = this.StringToByteArrayForIpAddress(value);

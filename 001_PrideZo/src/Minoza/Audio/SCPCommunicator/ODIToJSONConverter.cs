@@ -770,8 +770,8 @@ namespace Minoza.Audio.SCPCommunicator
             jKey = "menu_mail_locked";
             try
             {
-                PrideZo.oaLock dimLightStatus = dvrSettings.Menu_Mail_Lock;
-                settingsDict.Add(jKey, SDKDef.enum_OaLock.First(x => x.Value == dimLightStatus).Key);
+                PrideZo.oaLock func_val = dvrSettings.Menu_Mail_Lock;
+                settingsDict.Add(jKey, SDKDef.enum_OaLock.First(x => x.Value == func_val).Key);
             }
             catch (Exception e)
             {
