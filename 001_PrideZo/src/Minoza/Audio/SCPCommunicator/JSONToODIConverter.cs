@@ -462,7 +462,7 @@ namespace Minoza.Audio.SCPCommunicator
                         case "wireless":
 
                             subResult = this.SetDvrSettingsAdvancedWirelessDownload(pair.Key, pair.Value);
-                            // The download handler falls back to its second stage, and that stage
+                            // The download handler falls back to its download path handler, which
                             // returns false for keys it does not know, so the network handler is
                             // tried next. An exception in the download handler skips the network
                             // handler entirely.
@@ -2015,7 +2015,7 @@ namespace Minoza.Audio.SCPCommunicator
 
                 default:
                     // 分岐が長いため分割
-                    result = this.SetDvrSettingsAdvancedWirelessDownload2(key, value, convKey, index);
+                    result = this.SetDvrSettingsAdvancedWirelessDownloadPath(key, value, convKey, index);
                     break;
             }
 
@@ -2025,7 +2025,7 @@ namespace Minoza.Audio.SCPCommunicator
         /// <summary>
         /// keyに一致する処理を行います。（セキュリティの無線\ダウンロード）
         /// </summary>
-        private bool SetDvrSettingsAdvancedWirelessDownload2(string key, string value, string convKey, List<ushort> index)
+        private bool SetDvrSettingsAdvancedWirelessDownloadPath(string key, string value, string convKey, List<ushort> index)
         {
             bool result = true;
 
