@@ -135,7 +135,7 @@ namespace Minoza.Audio.Tests
 
             settings = Apply(new UpdatedDeviceSettings { authorList = new List<DeviceProfile_AuthorList_Json>() });
             Assert.Equal(0, settings.Advanced_AuthorList_CurrentEntryCount);
-            Assert.Equal(65535, settings.Advanced_AuthorList_ActiveEntryNo);
+            Assert.Equal(SDKDef.INVALID_VALUE, settings.Advanced_AuthorList_ActiveEntryNo);
         }
 
         [Fact]
