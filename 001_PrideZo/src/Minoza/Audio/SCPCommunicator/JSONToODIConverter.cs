@@ -1472,11 +1472,11 @@ namespace Minoza.Audio.SCPCommunicator
                         // OA_ENCRYPTIONLEVELS_40BIT OA_ENCRYPTIONLEVELS_128BIT
                         else if (value == "1" || value == "2")
                         {
-                            oaEncryptionLevels oaElevel = SDKDef.enum_Advanced_FolderPropertyList_FolderProperty_Level[value];
+                            oaEncryptionLevels encryptionLevel = SDKDef.enum_Advanced_FolderPropertyList_FolderProperty_Level[value];
 
                             // An encryption level the device capabilities do not list is rejected,
                             // and nothing is written for that key.
-                            if (this.dvrCapabilities.Advanced_Security_FolderEncryption_Supported.HasFlag(oaElevel))
+                            if (this.dvrCapabilities.Advanced_Security_FolderEncryption_Supported.HasFlag(encryptionLevel))
                             {
                                 // フォルダ暗号化のパスワードを別のキーから取得する。（pincodeと競合するため）
                                 string passwordKey = string.Format("{0}_{1}_password", wordElements[0], wordElements[1]);
@@ -1484,7 +1484,7 @@ namespace Minoza.Audio.SCPCommunicator
                                 this.updateSettings.profile.TryGetValue(passwordKey, out tmpvalue);
 
                                 currProperty.encryption = SDKDef.VARIANT_TRUE;
-                                currProperty.level = oaElevel;
+                                currProperty.level = encryptionLevel;
                                 currProperty.password = tmpvalue;
                             }
                             else

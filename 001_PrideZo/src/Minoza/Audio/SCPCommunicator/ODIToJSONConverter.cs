@@ -59,12 +59,12 @@ namespace Minoza.Audio.SCPCommunicator
             {
                 // UseSimpleDictionaryFormat writes the dictionary as one flat JSON object,
                 // {"general_beep":"..."}, not as an array of Key/Value pairs.
-                var descriptSettings = new System.Runtime.Serialization.Json.DataContractJsonSerializerSettings
+                var serializerSettings = new System.Runtime.Serialization.Json.DataContractJsonSerializerSettings
                 {
                     UseSimpleDictionaryFormat = true
                 };
                 // Runs only on success. Otherwise jsonStr keeps the empty string set at the top.
-                jsonStr = JsonUtil.SerializeJson(settingsDict, descriptSettings);
+                jsonStr = JsonUtil.SerializeJson(settingsDict, serializerSettings);
             }
             
             return result;
